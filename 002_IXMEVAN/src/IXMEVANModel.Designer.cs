@@ -7,6 +7,15 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 [assembly: global::System.Data.Objects.DataClasses.EdmSchemaAttribute()]
+#region EDM Relationship Metadata
+
+[assembly: EdmRelationshipAttribute("IXMEVANModel", "Region_Country", "Region", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(IXMEVAN.Region), "Country", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(IXMEVAN.Country))]
+[assembly: EdmRelationshipAttribute("IXMEVANModel", "FK_City_Country", "Country", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(IXMEVAN.Country), "City", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(IXMEVAN.City))]
+[assembly: EdmRelationshipAttribute("IXMEVANModel", "FK_Store_Country", "Country", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(IXMEVAN.Country), "Store", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(IXMEVAN.Store))]
+[assembly: EdmRelationshipAttribute("IXMEVANModel", "FK_Store_StoreType", "StoreType", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(IXMEVAN.StoreType), "Store", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(IXMEVAN.Store))]
+
+#endregion
+
 namespace IXMEVAN
 {
     #region Contexts
