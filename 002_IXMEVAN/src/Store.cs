@@ -146,9 +146,6 @@ namespace IXMEVAN
  
 
 
-        /// <summary>
-        /// UpdateStore writes Code1, Code2 and Code3, but AddStore does not copy them.
-        /// </summary>
         private string code1;
         public string Code1
         {

@@ -85,6 +85,9 @@ namespace IXMEVAN.WCF
             var record = new IXMEVAN.Store();
             record.IdCity = store.IdCity;
             record.Name = store.Name;
+            record.Code1 = store.Code1;
+            record.Code2 = store.Code2;
+            record.Code3 = store.Code3;
             // First throws if the country or store type id does not exist, and then nothing is
             // saved.
             record.Country = s.Country.First(p => p.IdCountry == store.IdCountry);
