@@ -13,6 +13,7 @@ FCGI_PORT=${IXMEVAN_FCGI_PORT:-9000}
 PG_PORT=55432
 PG_DIR=/tmp/ixmevan-pg-$PG_PORT
 PG_BIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -n 1)
+export PGOPTIONS="-c client_min_messages=warning"
 PSQL="psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -p $PG_PORT -U postgres"
 export IXMEVAN_URL=http://127.0.0.1:$WEB_PORT
 export IXMEVAN_DB="Host=127.0.0.1;Port=$PG_PORT;Database=ixmevan;Username=postgres"
