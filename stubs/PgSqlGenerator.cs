@@ -100,8 +100,6 @@ namespace Stubs
                 IList<EdmMember> members = ((StructuralType)e.ResultType.EdmType).Members;
                 return string.Join(", ", row.Arguments.Select((a, i) => Columns(a, Join(prefix, members[i].Name))));
             }
-            if (e.ExpressionKind == DbExpressionKind.Null)
-                return string.Join(", ", Leaves(e.ResultType).Select(l => "NULL AS " + Quote(Join(prefix, l))));
             return string.Join(", ", Leaves(e.ResultType).Select(l => Path(e, l) + " AS " + Quote(Join(prefix, l))));
         }
 
@@ -110,7 +108,6 @@ namespace Stubs
             switch (e.ExpressionKind)
             {
                 case DbExpressionKind.Property:
-                case DbExpressionKind.VariableReference:
                     return Path(e, "");
                 case DbExpressionKind.ParameterReference:
                     return "@" + ((DbParameterReferenceExpression)e).ParameterName;
