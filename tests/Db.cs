@@ -26,7 +26,7 @@ namespace Tests
             using (var command = new NpgsqlCommand(sql, connection))
             {
                 for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("p" + i, values[i] ?? DBNull.Value);
+                    command.Parameters.AddWithValue("p" + i, values[i]);
                 connection.Open();
                 return command.ExecuteScalar();
             }
