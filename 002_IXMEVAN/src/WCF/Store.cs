@@ -4,7 +4,8 @@ using System.Linq;
 namespace IXMEVAN.WCF
 {
     /// <summary>
-    /// Each method opens its own context, and no context here is disposed or shared between calls.
+    /// Each method opens its own context, and no context is shared between calls. The methods that
+    /// change stores dispose theirs; the listings keep theirs, as their queries run after they return.
     /// </summary>
     public class Store : IStore
     {
@@ -80,57 +81,60 @@ namespace IXMEVAN.WCF
 
         public StoreView AddStore(StoreView store)
         {
-            IXMEVANEntities s = new IXMEVANEntities();
+            using (IXMEVANEntities s = new IXMEVANEntities())
+            {
+                var record = new IXMEVAN.Store();
+                record.IdCity = store.IdCity;
+                record.Name = store.Name;
+                record.Code1 = store.Code1;
+                record.Code2 = store.Code2;
+                record.Code3 = store.Code3;
+                // First throws if the country or store type id does not exist, and then nothing is
+                // saved.
+                record.Country = s.Country.First(p => p.IdCountry == store.IdCountry);
+                record.StoreType = s.StoreType.First(f => f.IdStoreType == store.IdStoreType);
 
-            var record = new IXMEVAN.Store();
-            record.IdCity = store.IdCity;
-            record.Name = store.Name;
-            record.Code1 = store.Code1;
-            record.Code2 = store.Code2;
-            record.Code3 = store.Code3;
-            // First throws if the country or store type id does not exist, and then nothing is
-            // saved.
-            record.Country = s.Country.First(p => p.IdCountry == store.IdCountry);
-            record.StoreType = s.StoreType.First(f => f.IdStoreType == store.IdStoreType);
+                s.AddObject("Store", record);
+                s.SaveChanges();
 
-            s.AddObject("Store", record);
-            s.SaveChanges();
-
-            // The database generates the key, and it is only filled into record after SaveChanges
-            // succeeds.
-            store.IdStore = record.IdStore;
-            return store;
+                // The database generates the key, and it is only filled into record after SaveChanges
+                // succeeds.
+                store.IdStore = record.IdStore;
+                return store;
+            }
         }   
 
         public void UpdateStore(StoreView store)
         {
-            IXMEVANEntities s = new IXMEVANEntities();
-            
-            // Throws if no store has this id. Country is not changed by an update.
-            IXMEVAN.Store p = s.Store.First(w => w.IdStore == store.IdStore);
-            p.IdCity = store.IdCity;
-            p.StoreType = s.StoreType.First(f => f.IdStoreType == store.IdStoreType);
-            p.Name = store.Name;
-            p.Code1 = store.Code1;
-            p.Code2 = store.Code2;
-            p.Code3 = store.Code3;
+            using (IXMEVANEntities s = new IXMEVANEntities())
+            {
+                // Throws if no store has this id. Country is not changed by an update.
+                IXMEVAN.Store p = s.Store.First(w => w.IdStore == store.IdStore);
+                p.IdCity = store.IdCity;
+                p.StoreType = s.StoreType.First(f => f.IdStoreType == store.IdStoreType);
+                p.Name = store.Name;
+                p.Code1 = store.Code1;
+                p.Code2 = store.Code2;
+                p.Code3 = store.Code3;
 
-            s.SaveChanges();
+                s.SaveChanges();
+            }
         }
 
         public void DeleteStore(StoreView store)
         {
-            IXMEVANEntities s = new IXMEVANEntities();
-            
-            IXMEVAN.Store record = new IXMEVAN.Store();
-            // IdStore.Value throws when IdStore is null, so deletes need an already saved store.
-            record.IdStore = store.IdStore.Value;
-            // Throws if the store no longer exists, for example after a second delete of the same
-            // id.
-            IXMEVAN.Store p = s.Store.First(w => w.IdStore == store.IdStore);
+            using (IXMEVANEntities s = new IXMEVANEntities())
+            {
+                IXMEVAN.Store record = new IXMEVAN.Store();
+                // IdStore.Value throws when IdStore is null, so deletes need an already saved store.
+                record.IdStore = store.IdStore.Value;
+                // Throws if the store no longer exists, for example after a second delete of the same
+                // id.
+                IXMEVAN.Store p = s.Store.First(w => w.IdStore == store.IdStore);
 
-            s.DeleteObject(p);
-            s.SaveChanges();
+                s.DeleteObject(p);
+                s.SaveChanges();
+            }
         }
     }
 }
